@@ -6,6 +6,16 @@ using FMTranslate.Properties;
 namespace FMTranslate
 {
     /// <summary>
+    /// Search direction: next scans down the list, previous scans up.
+    /// </summary>
+    public enum possibleWay
+    {
+        next,
+        previous,
+        down = next
+    }
+
+    /// <summary>
     /// Search settings. By default only the translation column is searched, case-insensitively,
     /// skipping listed, all-empty and deprecated entries.
     /// </summary>

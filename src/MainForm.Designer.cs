@@ -278,6 +278,7 @@ namespace FMTranslate {
             this.toolbarSetup.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.toolbarSetup.Image = global::FMTranslate.Properties.Resources.icons8_maintenance_32;
             this.toolbarSetup.Name = "toolbarSetup";
+            this.toolbarSetup.Click += new System.EventHandler(this.ShowSetup);
             // 
             // toolbarSeparator4
             // 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Globalization;
@@ -6,6 +7,9 @@ using System.Threading;
 
 
 namespace FMTranslate {
+    // Toolbar and menu elements that are enabled or disabled together.
+    enum groupOfElements { OpenTranslated, Search, Save }
+
     // Defined the main class of the application.
     public partial class mainForm : Form {
         searchForm frmSearch = new searchForm();
@@ -141,13 +145,14 @@ namespace FMTranslate {
         }
 
         // if path contains a filename (.lgb)
-        //     path=path until the last \
+        //     path=path until the last directory separator
         // Update config file with the path
         private void SetLastDirectory(String path) {
             if (path.IndexOf(".lgb") != -1) {
-                // Keeps the path up to and including the last backslash. For "C:\\lang\\fr.lgb"
-                // this stores "C:\\lang\\". A path without ".lgb" is stored unchanged.
-                path = path.Substring(0, path.LastIndexOf('\\')) + "\\";
+                // Keeps the path up to and including the last separator of this platform. For
+                // "/home/me/lang/fr.lgb" this stores "/home/me/lang/". A path without ".lgb" is
+                // stored unchanged.
+                path = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar)) + Path.DirectorySeparatorChar;
             }
             FmConfig.UpdateString("LastDirectory", path);
 
