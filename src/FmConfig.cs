@@ -38,7 +38,9 @@ namespace FMTranslate
         {
             try
             {
-                return ConfigurationManager.AppSettings[key] ?? "";
+                // Read from the file each time: under Mono, RefreshSection leaves AppSettings with the
+                // values it read first, so UpdateString's changes would not be seen.
+                return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key]?.Value ?? "";
             }
             catch (ConfigurationErrorsException)
             {
