@@ -52,7 +52,9 @@ namespace FMTranslate
                 transformedFile += LGBFile.CR_LN;
             }
 
-            transformedFile += groups[posCurrenGroup].Type + groups[posCurrenGroup].ToString() + LGBFile.FD2FF_SEPARATOR;
+            // The closing line ends with a CRLF too: the reader counts rows by '\n' and closes the
+            // last group only on that line.
+            transformedFile += groups[posCurrenGroup].Type + groups[posCurrenGroup].ToString() + LGBFile.FD2FF_SEPARATOR + LGBFile.CR_LN;
 
             return transformedFile;
         }

@@ -243,7 +243,8 @@ namespace FMTranslate {
                         // holds exactly the rows built by FillMasterList from this same master
                         // file.
                         mainList.Items[i].SubItems[2].Text = result[1];
-                        if (result[1] != "") {
+                        // A key missing from the translation leaves result[1] null: it counts as empty.
+                        if (!String.IsNullOrEmpty(result[1])) {
                             nbValidTranslateItems++;
                         } else {
                             nbEmptyTranslate++;
