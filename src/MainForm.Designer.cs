@@ -328,6 +328,7 @@ namespace FMTranslate {
             this.btnGoogleTranslateCN.Image = global::FMTranslate.Properties.Resources.icons8_google_translate_16;
             this.btnGoogleTranslateCN.Name = "btnGoogleTranslateCN";
             this.btnGoogleTranslateCN.UseVisualStyleBackColor = true;
+            this.btnGoogleTranslateCN.Click += new System.EventHandler(this.btnGoogleTranslateCN_Click);
             // 
             // btnLeaveEmpty
             // 

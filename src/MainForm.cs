@@ -129,7 +129,7 @@ namespace FMTranslate {
 
         // Call the help to show the panel CHM on the correct language.
         private void ShowCHM(object sender, EventArgs e) {
-            Help.ShowHelp(this, "file://" + Application.StartupPath + "\\" + cultureISOCode + "\\help-" + cultureISOCode + ".chm");
+            Help.ShowHelp(this, "file://" + Application.StartupPath + Path.DirectorySeparatorChar + cultureISOCode + Path.DirectorySeparatorChar + "help-" + cultureISOCode + ".chm");
         }
 
         // if progress bar visible
@@ -449,6 +449,11 @@ namespace FMTranslate {
             }
             TranslateLGB = null;
             this.Enabled = true;
+        }
+
+        // Open the web translator in the browser on the original text, from Chinese to the UI language.
+        private void btnGoogleTranslateCN_Click(object sender, EventArgs e) {
+            Tools.OpenInBrowser("https://translate.google.com/?sl=zh-CN&tl=" + cultureISOCode + "&text=" + Uri.EscapeDataString(txtOriginal.Text));
         }
 
         private void btnCopyOriginalString_Click(object sender, EventArgs e) {

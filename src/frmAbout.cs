@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using FMTranslate.Properties;
@@ -51,7 +50,7 @@ namespace FMTranslate
         /// </summary>
         private void rtbAbout_LinkClicked(object sender, LinkClickedEventArgs e)
         {
-            Process.Start(e.LinkText);
+            Tools.OpenInBrowser(e.LinkText);
         }
     }
 }
