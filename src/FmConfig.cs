@@ -54,10 +54,11 @@ namespace FMTranslate
         /// including the error marker, is false.
         /// </summary>
         public static bool ReadBoolean(string key) {
-            if (ReadString(key) == ERROR)
+            string value = ReadString(key);
+            if (value == ERROR)
                 return false;
 
-            return ReadString(key) == "True";
+            return value == "True";
         }
 
         public static void UpdateString(string key, string value)
