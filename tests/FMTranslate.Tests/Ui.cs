@@ -80,6 +80,7 @@ namespace FMTranslate.Tests
             var messages = new List<string>();
             var queue = new Queue<Action<Form>>(answers);
             var answered = new HashSet<Form>();
+            Exception failure = null;
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
@@ -93,12 +94,20 @@ namespace FMTranslate.Tests
                     if (text != null)
                         messages.Add((string)text.GetValue(dialog));
                     // Answered after the tick returns, so that a dialog that the answer opens is
-                    // answered too.
-                    dialog.BeginInvoke(queue.Count > 0 ? queue.Dequeue() : form => form.Close(), dialog);
+                    // answered too. An answer that does not fit the dialog closes it, and the
+                    // action fails once it returns.
+                    Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : form => form.Close();
+                    dialog.BeginInvoke((Action)(() =>
+                    {
+                        try { answer(dialog); }
+                        catch (Exception e2) { failure = failure ?? e2; dialog.Close(); }
+                    }));
                 };
                 timer.Start();
                 action();
             }
+            if (failure != null)
+                throw failure;
             Assert.Empty(queue);
             return messages;
         }
