@@ -124,7 +124,7 @@ namespace FMTranslate
         public static string[] RemoveEmptyTranslation(string key)
         {
             var translations = GetEmptyTranslations();
-            var newTranslations = new string[translations.Length - 1];
+            var newTranslations = new string[translations.Count(translation => translation != key)];
 
             int index = 0;
 

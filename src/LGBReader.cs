@@ -146,7 +146,8 @@ namespace FMTranslate
 
             char c;
             
-            for (int i = 0; i < arrayLength; i++)
+            // One pass more than rows: a closing line with no CRLF after it is not counted as a row.
+            for (int i = 0; i <= arrayLength; i++)
             {
                 int init = body.IndexOf('=');
                 if (init != -1)

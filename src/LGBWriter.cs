@@ -52,8 +52,7 @@ namespace FMTranslate
                 transformedFile += LGBFile.CR_LN;
             }
 
-            // The closing line ends with a CRLF too: the reader counts rows by '\n' and closes the
-            // last group only on that line.
+            // The closing line ends with a CRLF too, as the entry lines do.
             transformedFile += groups[posCurrenGroup].Type + groups[posCurrenGroup].ToString() + LGBFile.FD2FF_SEPARATOR + LGBFile.CR_LN;
 
             return transformedFile;

@@ -64,6 +64,7 @@ namespace FMTranslate.Tests
             FmConfig.AddEmptyTranslation("A");
             FmConfig.AddEmptyTranslation("B");
             Assert.Equal(new[] { "A", "B" }, FmConfig.AddEmptyTranslation("A"));
+            Assert.Equal(new[] { "A", "B" }, FmConfig.RemoveEmptyTranslation("C"));
 
             Assert.Equal(new[] { "B" }, FmConfig.RemoveEmptyTranslation("A"));
             Assert.Equal(new[] { "B" }, FmConfig.GetEmptyTranslations());
