@@ -177,9 +177,9 @@ namespace FMTranslate
                 }
             }
             
-            // Offers to wrap only when the scan did not start at index 0 or at the last index. The
-            // retry passes startAgain, so the user is asked at most once.
-            if (!startAgain && InitialIndex != 0 && InitialIndex != options.List.Items.Count - 1)
+            // Offers to wrap only when the scan did not start at the first item of its direction.
+            // The retry passes startAgain, so the user is asked at most once.
+            if (!startAgain && InitialIndex != (options.Way == possibleWay.down ? 0 : options.List.Items.Count - 1))
             {
                 // Returns false if the user cancels, otherwise the result of the full rescan.
                 return (MessageBox.Show(Resources.notFoundAndAgain, Resources.Information, MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK) && GotoItem(searchValue, options, true);

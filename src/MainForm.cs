@@ -148,7 +148,7 @@ namespace FMTranslate {
         //     path=path until the last directory separator
         // Update config file with the path
         private void SetLastDirectory(String path) {
-            if (path.IndexOf(".lgb") != -1) {
+            if (path.IndexOf(".lgb", StringComparison.OrdinalIgnoreCase) != -1) {
                 // Keeps the path up to and including the last separator of this platform. For
                 // "/home/me/lang/fr.lgb" this stores "/home/me/lang/". A path without ".lgb" is
                 // stored unchanged.
@@ -191,10 +191,9 @@ namespace FMTranslate {
                     MyDoEvent();
                     EnableElements(groupOfElements.Search, true);
                 }
-                // This value depends only on the group count, not on the current group, so every
-                // group sets the same number. With 4 groups it is (3*100)/4 = 75. A file with no
-                // groups never enters the loop, so there is no division by zero here.
-                toolbarProgressBar.Value = ((totalGroups - 1) * 100) / totalGroups;
+                // The share of groups loaded so far: with 4 groups, 25 after the first. A file with
+                // no groups never enters the loop, so there is no division by zero here.
+                toolbarProgressBar.Value = ((file.GetGroups().IndexOf(group) + 1) * 100) / totalGroups;
             }
             mainList.Visible = true;
         }
@@ -210,6 +209,7 @@ namespace FMTranslate {
                 if (openLGBFileDialog.ShowDialog() == DialogResult.OK) {
                     VisibleProgressBar(true);
                     MasterLGB = new LGBFile(openLGBFileDialog.FileName);
+                    TranslateLGB = null;
                     LGBReader.Read(ref MasterLGB);
                     SetLastDirectory(MasterLGB.GetPath());
                     FillMasterList(ref MasterLGB);
@@ -234,8 +234,7 @@ namespace FMTranslate {
             int totalGroups = MasterLGB.GetGroups().Count;
             foreach (LGBGroup group in MasterLGB.GetGroups()) {
                 LGBGroup srcGroup = file.GetGroup(group.Name);
-                // A group missing from the translated file is skipped, so its rows keep whatever
-                // translation text they had before and are counted neither as valid nor as empty.
+                // A group missing from the translated file leaves its rows empty, counted as empty.
                 if (srcGroup.Name != "") {
                     for (int i = group.Start; i <= group.End; i++) {
                         string[] result = file.SearchValueInGroup(vals[i, 0], srcGroup);
@@ -250,9 +249,13 @@ namespace FMTranslate {
                             nbEmptyTranslate++;
                         }
                     }
+                } else {
+                    for (int i = group.Start; i <= group.End; i++) {
+                        mainList.Items[i].SubItems[2].Text = "";
+                        nbEmptyTranslate++;
+                    }
                 }
-                // Same fixed value as in FillMasterList, not progress for each group.
-                toolbarProgressBar.Value = ((totalGroups - 1) * 100) / totalGroups;
+                toolbarProgressBar.Value = ((MasterLGB.GetGroups().IndexOf(group) + 1) * 100) / totalGroups;
                 MyDoEvent();
             }
             return true;
@@ -305,6 +308,7 @@ namespace FMTranslate {
             if (saveLGBFileDialog.ShowDialog() == DialogResult.OK) {
                 LGBWriter.Save(MasterLGB, mainList, saveLGBFileDialog.FileName);
             }
+            saveLGBFileDialog.Dispose();
             this.Enabled = true;
         }
 
@@ -355,6 +359,7 @@ namespace FMTranslate {
         private void ShowAbout(object sender, EventArgs e) {
             frmAbout frmabt = new frmAbout();
             frmabt.ShowDialog();
+            frmabt.Dispose();
         }
 
         // Enable or disable the toolbar and menu element (file, search, goto .. ).

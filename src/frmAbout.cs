@@ -17,6 +17,7 @@ namespace FMTranslate
         {
             InitializeComponent();
             FillRitchText();
+            Disposed += (sender, e) => titleFont.Dispose();
         }
 
         /// <summary>

@@ -56,12 +56,16 @@ namespace FMTranslate.Tests
         [Fact]
         public void OpenOriginalListsEveryRowUnderItsGroupWithKeyAndOriginalText()
         {
-            OpenOriginal();
+            // The same file with and without the CRLF after its closing line.
+            foreach (string master in new[] { Files.Master, Files.Master.TrimEnd() })
+            {
+                app.Click("menuOpenOriginal", Dialogs.File(files.Write("master.lgb", master)));
 
-            Assert.Equal(new[] { "Hello.ResStrings", "Bye.ResStrings", "Empty.ResStrings", "Label1.caption", "Button1.hint", "Lbl_minVer.caption" }, app.Column(0));
-            Assert.Equal(new[] { "Hello \u00e9", "Bye", "", "Label", "Hint", "2020" }, app.Column(1));
-            Assert.Equal(new[] { "ResStrings.Type(11)", "ResStrings.Type(11)", "ResStrings.Type(11)", "TForm1.Type(1)", "TForm1.Type(1)", "TForm1.Type(1)" },
-                app.List.Items.Cast<ListViewItem>().Select(item => item.Group.Header));
+                Assert.Equal(new[] { "Hello.ResStrings", "Bye.ResStrings", "Empty.ResStrings", "Label1.caption", "Button1.hint", "Lbl_minVer.caption" }, app.Column(0));
+                Assert.Equal(new[] { "Hello \u00e9", "Bye", "", "Label", "Hint", "2020" }, app.Column(1));
+                Assert.Equal(new[] { "ResStrings.Type(11)", "ResStrings.Type(11)", "ResStrings.Type(11)", "TForm1.Type(1)", "TForm1.Type(1)", "TForm1.Type(1)" },
+                    app.List.Items.Cast<ListViewItem>().Select(item => item.Group.Header));
+            }
             Assert.True(app.Get<ToolStripItem>("menuOpenTranslate").Enabled);
             Assert.True(app.Get<ToolStripItem>("toolbarSearch").Enabled);
         }
@@ -170,6 +174,12 @@ namespace FMTranslate.Tests
             app.Click("menuNewTranslation");
             app.Click("menuOpenTranslate", Dialogs.File(Path.Combine(files.Dir, "fr.lgb")), Dialogs.Press("OK"));
             Assert.Equal(new[] { "Bonjour \u00e9", "Au revoir", "", "\u00c9tiquette", "Astuce", "2021" }, app.Column(2));
+
+            // An original opened again starts a new translation: Save asks for a file name.
+            OpenOriginal();
+            app.Click("menuSave", Dialogs.File(Path.Combine(files.Dir, "other.lgb")), Dialogs.Press("OK"));
+            Assert.Contains("Bye=Au revoir", files.Read("fr.lgb"));
+            Assert.Contains("Bye=\r\n", files.Read("other.lgb"));
         }
 
         [Fact]
