@@ -99,7 +99,8 @@ namespace FMTranslate
         }
 
         /// <summary>
-        /// One row per '\n'. Rows left unused at the end stay null.
+        /// One row per line: per '\n', and one more for a last line without it, such as a closing
+        /// line with no CRLF. Rows left unused at the end stay null.
         /// </summary>
         private static int GetArrayLength(string body)
         {
@@ -113,7 +114,7 @@ namespace FMTranslate
                 }
             }
 
-            return arrayLength;
+            return body.EndsWith("\n") ? arrayLength : arrayLength + 1;
         }
 
         public static void GetData(ref LGBFile file, string fileContent)
@@ -146,8 +147,7 @@ namespace FMTranslate
 
             char c;
             
-            // One pass more than rows: a closing line with no CRLF after it is not counted as a row.
-            for (int i = 0; i <= arrayLength; i++)
+            for (int i = 0; i < arrayLength; i++)
             {
                 int init = body.IndexOf('=');
                 if (init != -1)
