@@ -56,8 +56,6 @@ namespace FMTranslate
         {
             list.EnsureVisible(index);
             list.Items[index].Selected = true;
-
-            var focused = list.Items[index].Focused;
         }
 
         /// <summary>
@@ -80,7 +78,7 @@ namespace FMTranslate
                     return false;
 
 
-                if (options.IgnoreDepreciate && options.List.Items[index].SubItems[1].Text.IndexOf("~!!~") != -1)
+                if (options.IgnoreDepreciate && options.List.Items[index].SubItems[1].Text.IndexOf(LGBFile.DEPRECATED) != -1)
                     return false;
 
                 FocusedItem(index, options.List);
@@ -100,7 +98,6 @@ namespace FMTranslate
 
         private static Boolean CheckItem(int index, string searchString, searchOptions options)
         {
-            Boolean found = false;
             StringComparison comparison = options.CaseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
 
             // Keys are matched only for non-empty search text, so an empty search never stops on a
@@ -118,7 +115,7 @@ namespace FMTranslate
             if (options.Translate && CheckInText(index, searchString, 2, options))
                  return true;
 
-            return found;
+            return false;
         }
         /// <summary>
         /// Scans from the item after (or before) the current selection in the chosen direction.
@@ -128,7 +125,6 @@ namespace FMTranslate
         {
 
             int StartIndex;
-            int InitialIndex = 0; 
 
             if (!startAgain & options.List.SelectedItems.Count > 0) {
                 StartIndex = options.List.SelectedItems[0].Index;
@@ -154,8 +150,6 @@ namespace FMTranslate
                 }
             }
 
-            InitialIndex = StartIndex;
-
             if (options.Way == possibleWay.down)
             {
                 for (int i = StartIndex; i < options.List.Items.Count; i++)
@@ -179,7 +173,7 @@ namespace FMTranslate
             
             // Offers to wrap only when the scan did not start at the first item of its direction.
             // The retry passes startAgain, so the user is asked at most once.
-            if (!startAgain && InitialIndex != (options.Way == possibleWay.down ? 0 : options.List.Items.Count - 1))
+            if (!startAgain && StartIndex != (options.Way == possibleWay.down ? 0 : options.List.Items.Count - 1))
             {
                 // Returns false if the user cancels, otherwise the result of the full rescan.
                 return (MessageBox.Show(Resources.notFoundAndAgain, Resources.Information, MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK) && GotoItem(searchValue, options, true);
