@@ -37,14 +37,14 @@ namespace FMTranslate {
 
         // Show or hide the datetime version function on GUI, depending on the configuration.
         public void HiddenFunction() {
-            menuDateTime.Visible = toolbarDateTime.Visible = FmConfig.ReadBoolean("DateTimeFunction");
+            menuDateTime.Visible = toolbarDateTime.Visible = FmConfig.ReadBoolean(FmConfig.DATETIME_FUNCTION_KEY);
         }
 
         // Start of the program.
         // Initialize the OpenFileDialog window and set it to the last directory.
         private void main_Load(object sender, EventArgs e) {
             openLGBFileDialog = new OpenFileDialog();
-            openLGBFileDialog.InitialDirectory = FmConfig.ReadString("LastDirectory");
+            openLGBFileDialog.InitialDirectory = FmConfig.ReadString(FmConfig.LAST_DIRECTORY_KEY);
             openLGBFileDialog.Filter = Properties.Resources.dialogFilter;
             openLGBFileDialog.FilterIndex = 1;
             openLGBFileDialog.RestoreDirectory = true;
@@ -77,9 +77,7 @@ namespace FMTranslate {
         private void txtTranslation_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Return && mainList.SelectedItems.Count > 0) {
                 ListViewItem item = mainList.SelectedItems[0];
-                int newIndex = item.Index;
-
-                newIndex = (item.Index == (mainList.Items.Count - 1)) ? 0 : item.Index + 1;
+                int newIndex = (item.Index == (mainList.Items.Count - 1)) ? 0 : item.Index + 1;
 
                 // Wraps to the first row when the last row is selected, so Enter on the last entry
                 // cycles back to the top instead of indexing past the end.
@@ -154,7 +152,7 @@ namespace FMTranslate {
                 // stored unchanged.
                 path = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar)) + Path.DirectorySeparatorChar;
             }
-            FmConfig.UpdateString("LastDirectory", path);
+            FmConfig.UpdateString(FmConfig.LAST_DIRECTORY_KEY, path);
 
             openLGBFileDialog.InitialDirectory = path;
         }
@@ -277,16 +275,15 @@ namespace FMTranslate {
                         SetLastDirectory(TranslateLGB.GetPath());
                         // Rows that can be translated, meaning all rows minus those with an empty
                         // original text.
-                        int step1 = mainList.Items.Count - nbEmptyOriginalItems;
+                        int nbTranslatableItems = mainList.Items.Count - nbEmptyOriginalItems;
                         // Empty translations minus empty originals, assuming each empty original
                         // also ended up as an empty translation.
-                        int step2 = nbEmptyTranslate - nbEmptyOriginalItems;
-                        int step3 = nbValidTranslateItems;
+                        int nbUntranslatedItems = nbEmptyTranslate - nbEmptyOriginalItems;
                         // Fills %1 to %5 in the resource text, then String.Format puts a line
                         // break wherever the text has {0}. For 80 valid out of 200 translatable
-                        // rows, %5 is "40%". If step1 is 0 the division is by double zero, so no
-                        // exception is thrown.
-                        MessageBox.Show(String.Format(Properties.Resources.translateFileResume.Replace("%1", step3.ToString()).Replace("%2", step2.ToString()).Replace("%3", step1.ToString()).Replace("%4", step3.ToString()).Replace("%5", String.Format("{0:0.##}", step3 * 100d / step1) + "%"), Environment.NewLine), Properties.Resources.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        // rows, %5 is "40%". If nbTranslatableItems is 0 the division is by double zero,
+                        // so no exception is thrown.
+                        MessageBox.Show(String.Format(Properties.Resources.translateFileResume.Replace("%1", nbValidTranslateItems.ToString()).Replace("%2", nbUntranslatedItems.ToString()).Replace("%3", nbTranslatableItems.ToString()).Replace("%4", nbValidTranslateItems.ToString()).Replace("%5", String.Format("{0:0.##}", nbValidTranslateItems * 100d / nbTranslatableItems) + "%"), Environment.NewLine), Properties.Resources.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         EnableElements(groupOfElements.Save, true);
                     } else {
                         MessageBox.Show(Properties.Resources.mustOpenOriginal, Properties.Resources.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
