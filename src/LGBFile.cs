@@ -94,7 +94,7 @@ namespace FMTranslate
                 }
             }
 
-            return (stringTag + "=").ToString();
+            return stringTag + "=";
         }
 
         #endregion Public Structures
